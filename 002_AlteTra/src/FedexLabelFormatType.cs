@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace AlteTra
+{
+    /// <summary>
+    /// Pairs a label format type with its display text, for use in selection lists.
+    /// </summary>
+    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    public struct FedexLabelFormatType
+    {
+        [DataMember]
+        public eFedexLabelFormatType eFedexLabelFormatType { set; get; }
+        [DataMember]
+        public string strFedexLabelFormatTypeDescription { set; get; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace AlteTra
+{
+    /// <summary>
+    /// Pairs a label stock type with its display text, for use in selection lists.
+    /// </summary>
+    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    public struct FedexLabelStockType
+    {
+        [DataMember]
+        public eFedexLabelStockType eFedexLabelStockType { set; get; }
+        [DataMember]
+        public string strFedexLabelStockTypeDescription { set; get; }
+    }
+}
