@@ -7,7 +7,7 @@ namespace AlteTra
     /// Data contract for the special services chosen on one shipment. Each flag turns a service on;
     /// the amount fields carry meaning only when their matching flag is set.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public class EntitySpecialService
     {
         

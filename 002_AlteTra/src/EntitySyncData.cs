@@ -6,7 +6,7 @@ namespace AlteTra
     /// <summary>
     /// Request used to sync carriers for one integration code.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public class EntitySyncData
     {
         [DataMemberAttribute]

@@ -7,7 +7,7 @@ namespace AlteTra
     /// Settings passed in for each call when talking to the order system. It carries the order
     /// system credentials as plain string members of the contract.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public class EntityToolKit
     {
         [DataMemberAttribute]

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 namespace AlteTra
 {
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public class EnumUtils
     {
         /// <summary>

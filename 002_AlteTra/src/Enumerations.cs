@@ -105,6 +105,17 @@ namespace AlteTra
     }
 
     [DataContract(Namespace = "http://www.ralvovo.example/")]
+    public enum AccountType
+    {
+        [EnumMember, Description("01")]
+        Regular,
+        [EnumMember, Description("02")]
+        Shipment,
+        [EnumMember, Description("03")]
+        CollectionPoint,
+    }
+
+    [DataContract(Namespace = "http://www.ralvovo.example/")]
     public enum eRateType
     {
         [EnumMember, Description("01")]

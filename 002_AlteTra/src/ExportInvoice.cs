@@ -6,7 +6,7 @@ namespace AlteTra
     /// One line of an export invoice. Numeric-looking fields are kept as strings, so formatting and
     /// parsing are left to callers.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public class ExportInvoice
     {
         [DataMember]

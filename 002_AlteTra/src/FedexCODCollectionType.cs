@@ -6,7 +6,7 @@ namespace AlteTra
     /// Pairs a COD collection type with its display text. The type is internal, unlike its sibling
     /// structs.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     class FedexCODCollectionType
     {
         [DataMember]

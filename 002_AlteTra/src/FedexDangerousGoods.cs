@@ -4,7 +4,7 @@ namespace AlteTra
     /// <summary>
     /// Pairs a dangerous goods option with its display text, for use in selection lists.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public struct FedexDangerousGoods
     {
         [DataMember]

@@ -5,7 +5,7 @@ namespace AlteTra
     /// <summary>
     /// Pairs a duties payer choice with its display text, for use in selection lists.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public struct FedexDutiesPaymentPayer
     {
         [DataMember]

@@ -5,7 +5,7 @@ namespace AlteTra
     /// <summary>
     /// Pairs a label format type with its display text, for use in selection lists.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public struct FedexLabelFormatType
     {
         [DataMember]

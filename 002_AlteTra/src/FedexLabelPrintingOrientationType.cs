@@ -6,7 +6,7 @@ namespace AlteTra
     /// Pairs a label printing orientation with its display text, for use when the label options are
     /// offered for selection.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public struct FedexLabelPrintingOrientationType
     {
         [DataMember]

@@ -5,7 +5,7 @@ namespace AlteTra
     /// <summary>
     /// Pairs a return shipment indicator with its display text, for use in selection lists.
     /// </summary>
-    [DataContract(Namespace = StringConstants.RALVOVONAMESPACE)]
+    [DataContract(Namespace = Utilities.strNamespace)]
     public struct FedexReturnShipmentIndicator
     {
         [DataMember]

@@ -211,6 +211,9 @@ namespace AlteTra
         [EnumMember]
         [Description("S")]
         Sales_Order,
+        [EnumMember]
+        [Description("B")]
+        Batch,
     }
 
     [DataContract(Namespace = Utilities.strNamespace)]
