@@ -51,7 +51,7 @@ namespace ProcessShipperMiddleWare
             // shipment holding only this error status.
             if (GetOrderDetailsAlreadyShipped(objES))
             {
-                objNewES.lstEntityResponseStatus.Add(FillStatus("Delivery document " + objES.strDeliveryDocNumber + " has already been shipped.", ResponseStatusType.Error));
+                objNewES.lstEntityResponseStatus.Add(FillStatus("Delivery document " + objES.strDeliveryDocNumber + " has already been shipped.", ResponseStatusType.ERROR));
                 return objNewES;
             }
 
@@ -76,7 +76,7 @@ namespace ProcessShipperMiddleWare
             try
             {
                 //Get data from order entry system.
-                objNewES.lstEntityResponseStatus.Add(FillStatus("SELECT Pull Method Called", ResponseStatusType.Information));
+                objNewES.lstEntityResponseStatus.Add(FillStatus("SELECT Pull Method Called", ResponseStatusType.LOG));
                 string strShipViaCode = orderDetailsResult.ShipViaCode;
                 objNewES.objShipMethod = new EntityShipMethod();
                 string strPaymentTerms = "SENDER";
@@ -187,13 +187,13 @@ namespace ProcessShipperMiddleWare
                 objES_Container.objPackageWeight = new PackageWeight();
                 objNewES.lstContainer = new List<EntityContainer>();
                 objNewES.lstContainer.Add(objES_Container);
-                objNewES.lstEntityResponseStatus.Add(FillStatus("SELECT Pull completed successfully", ResponseStatusType.Information));
+                objNewES.lstEntityResponseStatus.Add(FillStatus("SELECT Pull completed successfully", ResponseStatusType.LOG));
             }
             catch (Exception ex)
             {
                 // A failure during mapping is reported as an error status rather than thrown, and
                 // the partly filled shipment is still returned.
-                objNewES.lstEntityResponseStatus.Add(FillStatus(ex.Message, ResponseStatusType.Error));
+                objNewES.lstEntityResponseStatus.Add(FillStatus(ex.Message, ResponseStatusType.ERROR));
             }
 
             objNewES.PackingOn = true;
@@ -211,15 +211,15 @@ namespace ProcessShipperMiddleWare
         public EntityShipment Putback(EntityShipment objES)
         {
             objES.lstEntityResponseStatus = new List<EntityResponseStatus>();
-            objES.lstEntityResponseStatus.Add(FillStatus("SELECT Putback Method Called", ResponseStatusType.Information));
+            objES.lstEntityResponseStatus.Add(FillStatus("SELECT Putback Method Called", ResponseStatusType.LOG));
             try
             {
                 databaseHelper.InsertOrderShipment(objES);
-                objES.lstEntityResponseStatus.Add(FillStatus("Order shipment inserted successfully", ResponseStatusType.Information));
+                objES.lstEntityResponseStatus.Add(FillStatus("Order shipment inserted successfully", ResponseStatusType.LOG));
             }
             catch (Exception ex)
             {
-                objES.lstEntityResponseStatus.Add(FillStatus(ex.Message, ResponseStatusType.Error));
+                objES.lstEntityResponseStatus.Add(FillStatus(ex.Message, ResponseStatusType.ERROR));
             }
 
             return objES;
@@ -251,15 +251,15 @@ namespace ProcessShipperMiddleWare
             // Nothing is changed in the database here; this only adds status messages for the void
             // request.
             objES.lstEntityResponseStatus = new List<EntityResponseStatus>();
-            objES.lstEntityResponseStatus.Add(FillStatus("SELECT Void Method Called", ResponseStatusType.Information));
+            objES.lstEntityResponseStatus.Add(FillStatus("SELECT Void Method Called", ResponseStatusType.LOG));
             try
             {
-                objES.lstEntityResponseStatus.Add(FillStatus("Voiding shipment: " + objES.objDetails.strDeliveryDocNumber, ResponseStatusType.Information));
-                objES.lstEntityResponseStatus.Add(FillStatus("SELECT Void completed successfully", ResponseStatusType.Information));
+                objES.lstEntityResponseStatus.Add(FillStatus("Voiding shipment: " + objES.objDetails.strDeliveryDocNumber, ResponseStatusType.LOG));
+                objES.lstEntityResponseStatus.Add(FillStatus("SELECT Void completed successfully", ResponseStatusType.LOG));
             }
             catch (Exception ex)
             {
-                objES.lstEntityResponseStatus.Add(FillStatus(ex.Message, ResponseStatusType.Error));
+                objES.lstEntityResponseStatus.Add(FillStatus(ex.Message, ResponseStatusType.ERROR));
             }
 
             return objES;

@@ -86,7 +86,7 @@ namespace ProcessShipperMiddleWare.Models
                             strShipViaCode = "12345",
                             strPaymentTerms = paymentTerms,
                             strPayorAccountNumber = payorsAccount,
-                            PaymentTermType =ePaymentTerms.PrePaid,
+                            PaymentTermType =ePaymentTerms.Shipper,
                         };
                         objRequest.objBillTo = new EntityAddress()
                         {
@@ -118,7 +118,7 @@ namespace ProcessShipperMiddleWare.Models
                             objLineItem.strItemDescription = orderItem.BookTitle + " " + orderItem.ISBN;
                             objLineItem.dblPieceWeight = 2;
                             objLineItem.dblPieceValue = 100;
-                            objLineItem.DistributionType = eDistributionType.Standard;
+                            objLineItem.DistributionType = eDistributionType.NoControl;
                             objLineItem.blnHazardousMaterial = false;
                             objPackageGroup.lstLineItem.Add(objLineItem);
                         }
