@@ -331,6 +331,7 @@ namespace ProcessShipperMiddleWare
             {
                 // Log request message
                 LogRequestMessage("SimpleVoidMethod");
+                objShipment = new SelectInterface().Void(objShipment);
 
                 return objShipment;
             }
