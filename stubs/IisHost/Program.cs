@@ -23,12 +23,8 @@ namespace IisHost
             objSetup.ConfigurationFile = Path.Combine(strSite, "Web.config");
             AppDomain objDomain = AppDomain.CreateDomain("Site", null, objSetup);
             // An ASP.NET application domain: its physical and virtual root, as System.Web reads them.
-            objDomain.SetData(".appDomain", "*");
             objDomain.SetData(".appPath", strSite + Path.DirectorySeparatorChar);
             objDomain.SetData(".appVPath", "/");
-            objDomain.SetData(".appId", "Site");
-            objDomain.SetData(".hostingVirtualPath", "/");
-            objDomain.SetData(".hostingInstallDir", Path.GetDirectoryName(typeof(object).Assembly.Location));
             objDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
 
             SiteHost objHost = (SiteHost)objDomain.CreateInstanceFromAndUnwrap(typeof(SiteHost).Assembly.Location, typeof(SiteHost).FullName);
