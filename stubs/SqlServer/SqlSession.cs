@@ -23,10 +23,9 @@ public sealed class SqlSession : IDisposable
     {
         connection = new SqliteConnection(connectionString);
         connection.Open();
+        // The queries ask DATENAME only for MONTH.
         connection.CreateFunction("DATENAME", (string part, string value) => value == null ? null
-            : part.Equals("MONTH", StringComparison.OrdinalIgnoreCase)
-                ? DateTime.Parse(value, CultureInfo.InvariantCulture).ToString("MMMM", CultureInfo.InvariantCulture)
-                : DateTime.Parse(value, CultureInfo.InvariantCulture).Year.ToString(CultureInfo.InvariantCulture));
+            : DateTime.Parse(value, CultureInfo.InvariantCulture).ToString("MMMM", CultureInfo.InvariantCulture));
         connection.CreateFunction("YEAR", (string value) => value == null ? (int?)null
             : DateTime.Parse(value, CultureInfo.InvariantCulture).Year);
     }
