@@ -85,8 +85,8 @@ namespace ProcessShipperMiddleWare.Tests
             EntityShipment objES = objService.SimplePutbackMethod(Shipment("PUT-1", 2, 3));
 
             Assert.Equal(new[] { "SELECT Putback Method Called", "Order shipment inserted successfully" }, Messages(objES));
-            Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SGGS_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0 AND TRACKINGNUMBER = @p1", "PUT-1", "TRK-PUT-1")));
-            Assert.Equal(5, Convert.ToInt32(TestDatabase.Scalar("SELECT TOTAL_ORDER_QUANTITY FROM SGGS_SHIPPING WHERE ORDER_ID = @p0", lngOrder)));
+            Assert.Equal(1, TestDatabase.ScalarInt("SELECT COUNT(*) FROM SGGS_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0 AND TRACKINGNUMBER = @p1", "PUT-1", "TRK-PUT-1"));
+            Assert.Equal(5, TestDatabase.ScalarInt("SELECT TOTAL_ORDER_QUANTITY FROM SGGS_SHIPPING WHERE ORDER_ID = @p0", lngOrder));
             Assert.Equal("TRK-PUT-1", TestDatabase.Scalar("SELECT P.TRACKING_NUMBER FROM SGGS_SHIPPING_PACKAGE P JOIN SGGS_SHIPPING S ON S.SGGS_SHIPPING_ID = P.SGGS_SHIPPING_ID WHERE S.ORDER_ID = @p0", lngOrder));
         }
 
@@ -108,13 +108,13 @@ namespace ProcessShipperMiddleWare.Tests
 
             ShipmentResponse objFirst = objService.ShipmentPutbackMethod(Notice("MIV-1", "501"));
             Assert.True(objFirst.IsSuccess);
-            Assert.Equal(0, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM MIVATRA_SHIPPING WHERE ORDER_ID = @p0", lngOrder)));
+            Assert.Equal(0, TestDatabase.ScalarInt("SELECT COUNT(*) FROM MIVATRA_SHIPPING WHERE ORDER_ID = @p0", lngOrder));
 
             ShipmentResponse objSecond = objService.ShipmentPutbackMethod(Notice("MIV-1", "502"));
             Assert.True(objSecond.IsSuccess);
             Assert.Equal(lngOrder, Convert.ToInt64(TestDatabase.Scalar("SELECT ORDER_ID FROM MIVATRA_SHIPPING WHERE MIVATRA_SHIPPING_ID = @p0", objSecond.Data.MIVATRAShippingId)));
             Assert.Equal("MT-502", TestDatabase.Scalar("SELECT TRACKING_NUMBER FROM MIVATRA_SHIPPING_PACKAGE WHERE MIVATRA_SHIPPING_ID = @p0", objSecond.Data.MIVATRAShippingId));
-            Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT ALL_ITEMS_RECEIVED FROM MIVATRA_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "MIV-1")));
+            Assert.Equal(1, TestDatabase.ScalarInt("SELECT ALL_ITEMS_RECEIVED FROM MIVATRA_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "MIV-1"));
         }
 
         [Fact]
@@ -151,10 +151,10 @@ namespace ProcessShipperMiddleWare.Tests
         [Fact]
         public void GetEncryptionWritesThePutbackTestRow()
         {
-            int intBefore = Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SGGS_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "100100"));
+            int intBefore = TestDatabase.ScalarInt("SELECT COUNT(*) FROM SGGS_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "100100");
 
             Assert.Equal("Encrypted: secret", objService.GetEncryption("secret"));
-            Assert.Equal(intBefore + 1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM SGGS_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "100100")));
+            Assert.Equal(intBefore + 1, TestDatabase.ScalarInt("SELECT COUNT(*) FROM SGGS_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "100100"));
         }
 
         [Fact]

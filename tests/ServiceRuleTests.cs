@@ -18,8 +18,6 @@ namespace ProcessShipperMiddleWare.Tests
             return objService.SimplePullMethod(new EntityShipment { strDeliveryDocNumber = strOrderNumber, ToolKit = new EntityToolKit { ID = "select" } });
         }
 
-        private static int Count(string strSql, params object[] values) => Convert.ToInt32(TestDatabase.Scalar(strSql, values));
-
         [Fact]
         public void PullOfAnOrderAlreadyShippedReturnsOnlyTheError()
         {
@@ -60,16 +58,16 @@ namespace ProcessShipperMiddleWare.Tests
         [Fact]
         public void PutbackReportsErrorsAndRollsBack()
         {
-            int intShippings = Count("SELECT COUNT(*) FROM SGGS_SHIPPING");
+            int intShippings = TestDatabase.ScalarInt("SELECT COUNT(*) FROM SGGS_SHIPPING");
             EntityShipment objES = objService.SimplePutbackMethod(ServiceJobTests.Shipment("PUT-UNKNOWN", 1));
             Assert.Equal("Order not found for Order Number: PUT-UNKNOWN", objES.lstEntityResponseStatus.Last().Message);
             Assert.Equal(ResponseStatusType.ERROR, objES.lstEntityResponseStatus.Last().StatusType);
-            Assert.Equal(intShippings, Count("SELECT COUNT(*) FROM SGGS_SHIPPING"));
+            Assert.Equal(intShippings, TestDatabase.ScalarInt("SELECT COUNT(*) FROM SGGS_SHIPPING"));
 
             TestDatabase.SeedOrder("PUT-EMPTY");
             objES = objService.SimplePutbackMethod(new EntityShipment { strDeliveryDocNumber = "PUT-EMPTY", lstContainer = new List<EntityContainer>() });
             Assert.Equal(ResponseStatusType.ERROR, objES.lstEntityResponseStatus.Last().StatusType);
-            Assert.Equal(0, Count("SELECT COUNT(*) FROM SGGS_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "PUT-EMPTY"));
+            Assert.Equal(0, TestDatabase.ScalarInt("SELECT COUNT(*) FROM SGGS_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "PUT-EMPTY"));
         }
 
         [Fact]
@@ -83,12 +81,12 @@ namespace ProcessShipperMiddleWare.Tests
             objResponse = objService.ShipmentPutbackMethod(ServiceJobTests.Notice("MIV-RULES", "999"));
             Assert.False(objResponse.IsSuccess);
             Assert.Equal("INTERNAL_ERROR", objResponse.ErrorCode);
-            Assert.Equal(0, Count("SELECT COUNT(*) FROM MIVATRA_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "MIV-RULES"));
+            Assert.Equal(0, TestDatabase.ScalarInt("SELECT COUNT(*) FROM MIVATRA_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0", "MIV-RULES"));
 
             Assert.True(objService.ShipmentPutbackMethod(ServiceJobTests.Notice("MIV-RULES", "601")).IsSuccess);
             Assert.True(objService.ShipmentPutbackMethod(ServiceJobTests.Notice("MIV-RULES", "601")).IsSuccess);
-            Assert.Equal(1, Count("SELECT COUNT(*) FROM MIVATRA_ORDER_SHIPMENT_LISTITEM WHERE ORDER_NUMBER = @p0", "MIV-RULES"));
-            Assert.Equal(0, Count("SELECT COUNT(*) FROM MIVATRA_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0 AND ALL_ITEMS_RECEIVED = 1", "MIV-RULES"));
+            Assert.Equal(1, TestDatabase.ScalarInt("SELECT COUNT(*) FROM MIVATRA_ORDER_SHIPMENT_LISTITEM WHERE ORDER_NUMBER = @p0", "MIV-RULES"));
+            Assert.Equal(0, TestDatabase.ScalarInt("SELECT COUNT(*) FROM MIVATRA_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0 AND ALL_ITEMS_RECEIVED = 1", "MIV-RULES"));
         }
 
         [Fact]

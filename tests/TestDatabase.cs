@@ -53,6 +53,8 @@ namespace ProcessShipperMiddleWare.Tests
             }
         }
 
+        public static int ScalarInt(string sql, params object[] values) => Convert.ToInt32(Scalar(sql, values));
+
         public static long SeedOrder(string strOrderNumber, string strPayType = "1", string strCountry = "USA",
             string strShippingMethod = "FedEx Ground", string strAccount = null, string strShippingTerm = null, DateTime? dtAdded = null)
         {
