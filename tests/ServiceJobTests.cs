@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using AlteTra;
@@ -75,6 +76,15 @@ namespace ProcessShipperMiddleWare.Tests
             Assert.Equal(new[] { "Apple Stories - 978-2", "Zebra Tales - 978-1" }, lstItems.Select(i => i.strItemDescription));
             Assert.Equal(new[] { 3, 2 }, lstItems.Select(i => i.intOrderedQuantity));
             Assert.Equal(new[] { "1", "2" }, lstItems.Select(i => i.strItemNumber));
+
+            long lngPublisher = TestDatabase.NewId();
+            TestDatabase.Scalar("UPDATE SGGS_BOOK SET PUBLISHER_ID = @p0 WHERE BOOK_TITLE = @p1", lngPublisher, "Zebra Tales");
+            TestDatabase.Scalar("INSERT INTO SGGS_PUBLISHER_PREFRENCE (PUBLISHER_ID, COLLECTION_ENABLED) VALUES (@p0, 1)", lngPublisher);
+            Assert.Equal(new[] { "Regular", "Collection" }, new DatabaseHelper().GetOrderItems("PULL-1").Select(i => i.TitleType));
+
+            objES = new EntityDetailsInternal().SimplePullMethodTest(new EntityShipment { strDeliveryDocNumber = "PULL-1", ToolKit = new EntityToolKit { ID = "select" }, objDetails = new EntityShipmentDetails() });
+            Assert.Equal(new[] { "Apple Stories 978-2", "Zebra Tales 978-1" }, objES.lstContainer[0].lstPackageGroup[0].lstLineItem.Select(i => i.strItemDescription));
+            Assert.Throws<NullReferenceException>(() => objService.SimplePullMethod_Workig(new EntityShipment { strDeliveryDocNumber = "PULL-1", objDetails = new EntityShipmentDetails() }));
         }
 
         [Fact]
@@ -82,11 +92,14 @@ namespace ProcessShipperMiddleWare.Tests
         {
             long lngOrder = TestDatabase.SeedOrder("PUT-1");
 
-            EntityShipment objES = objService.SimplePutbackMethod(Shipment("PUT-1", 2, 3));
+            EntityShipment objShipment = Shipment("PUT-1", 2, 3);
+            objShipment.lstContainer[0].lstPackageGroup[0].intTotalNumberOfPackages = 2;
+            EntityShipment objES = objService.SimplePutbackMethod(objShipment);
 
             Assert.Equal(new[] { "SELECT Putback Method Called", "Order shipment inserted successfully" }, Messages(objES));
             Assert.Equal(1, TestDatabase.ScalarInt("SELECT COUNT(*) FROM SGGS_ORDER_SHIPMENT WHERE ORDER_NUMBER = @p0 AND TRACKINGNUMBER = @p1", "PUT-1", "TRK-PUT-1"));
             Assert.Equal(5, TestDatabase.ScalarInt("SELECT TOTAL_ORDER_QUANTITY FROM SGGS_SHIPPING WHERE ORDER_ID = @p0", lngOrder));
+            Assert.Equal(9m, Convert.ToDecimal(TestDatabase.Scalar("SELECT TOTAL_SHIPMENT_WEIGHT FROM SGGS_SHIPPING WHERE ORDER_ID = @p0", lngOrder)));
             Assert.Equal("TRK-PUT-1", TestDatabase.Scalar("SELECT P.TRACKING_NUMBER FROM SGGS_SHIPPING_PACKAGE P JOIN SGGS_SHIPPING S ON S.SGGS_SHIPPING_ID = P.SGGS_SHIPPING_ID WHERE S.ORDER_ID = @p0", lngOrder));
         }
 
@@ -165,6 +178,11 @@ namespace ProcessShipperMiddleWare.Tests
             Assert.Equal("Success: DoSimpleOperation called", objService.DoSimpleOperation("app", "parameter"));
             Assert.Same(objRequest, objService.GetRates(objRequest));
             objService.DoWork();
+
+            // Another call appending to the same daily log file holds it open meanwhile.
+            Directory.CreateDirectory("Logs");
+            using (new FileStream(Path.Combine("Logs", DateTime.Now.ToString("yyyyMMdd") + ".log"), FileMode.Append, FileAccess.Write, FileShare.Read))
+                Assert.Equal("Success: DoSimpleOperation called", new RalvoVoService().DoSimpleOperation("app", "parameter"));
         }
 
         [Fact]

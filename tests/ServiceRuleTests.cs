@@ -53,6 +53,12 @@ namespace ProcessShipperMiddleWare.Tests
             Assert.Equal(50, lstItems.Count);
             Assert.Equal(new[] { 1, 1, 1, 4 }, lstItems.Take(4).Select(i => i.intOrderedQuantity));
             Assert.Equal("Title 49 - 978-49", lstItems[49].strItemDescription);
+
+            var objSelect = new SelectInterface();
+            objSelect.Pull(new EntityShipment { strDeliveryDocNumber = "PULL-3P", ToolKit = new EntityToolKit { ID = "select" } });
+            objES = objSelect.Pull(new EntityShipment { strDeliveryDocNumber = "PULL-3P", ToolKit = new EntityToolKit { ID = "other" } });
+            Assert.Null(objES.objShipTo.strCompanyName);
+            Assert.Equal("SENDER", objES.objShipMethod.strPaymentTerms);
         }
 
         [Fact]

@@ -54,7 +54,7 @@ namespace ProcessShipperMiddleWare
 
 
                     // Details are loaded only for toolkit ID "select"; any lookup exception is
-                    // swallowed, and the default empty result is used instead.
+                    // passed on to the caller.
                     if (!string.IsNullOrEmpty(objRequest.strDeliveryDocNumber) && objRequest.ToolKit.ID != null && objRequest.ToolKit.ID.ToLower() == "select")
                     {
                         orderDetailsResult = databaseHelper.GetOrderDetails(OrderNumber);
@@ -62,12 +62,11 @@ namespace ProcessShipperMiddleWare
                 }
                 catch
                 {
-
-
+                    throw;
                 }
 
-                // LetterState is set to "Completed" before the lookup, so this block runs even
-                // when the lookup fails.
+                // LetterState is set to "Completed" before the lookup, so this block runs whenever
+                // the lookup does not fail.
                 if ((LetterState != "Deleted") && (LetterState != ""))
                 {
                     //Fill Ship To data
@@ -173,7 +172,7 @@ namespace ProcessShipperMiddleWare
         #region Simple Pull Method New
         /// <summary>
         /// Delegates to SelectInterface.Pull and logs the result as indented JSON with null
-        /// properties left out; errors are logged and the shipment is still returned.
+        /// properties left out; errors are logged and rethrown to the caller.
         /// </summary>
         public EntityShipment SimplePullMethod(EntityShipment objRequest)
         {
@@ -197,6 +196,7 @@ namespace ProcessShipperMiddleWare
             {
 
                 LogError("SimplePullMethod", ex);
+                throw;
             }
 
             return objRequest;
@@ -402,7 +402,7 @@ namespace ProcessShipperMiddleWare
         #region Private Helper Methods
         /// <summary>
         /// Appends to a daily file named yyyyMMdd.log, for example 20240105.log, with no timestamp
-        /// or newline added. Unlike LogError, this method rethrows a logging failure to the caller.
+        /// or newline added. Like LogError, this method ignores a logging failure.
         /// </summary>
         private void LogRequestMessage(String methodName)
         {
@@ -422,9 +422,8 @@ namespace ProcessShipperMiddleWare
 
                 File.AppendAllText(fullLogPath, strMessage);
             }
-            catch (Exception ex)
+            catch
             {
-                throw ex;
             }
         }
 

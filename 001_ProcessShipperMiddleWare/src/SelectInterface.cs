@@ -56,8 +56,8 @@ namespace ProcessShipperMiddleWare
             }
 
             // Order details are loaded only when the toolkit ID equals "select" in any letter
-            // case; otherwise the empty default result from the field is used, and every mapped
-            // field below stays null.
+            // case; otherwise an empty result is used, and every mapped field below stays null.
+            orderDetailsResult = new OrderDetailsResult();
             if (!string.IsNullOrEmpty(objES.strDeliveryDocNumber) && objES.ToolKit.ID != null && objES.ToolKit.ID.ToLower() == "select")
             {
                 orderDetailsResult = databaseHelper.GetOrderDetails(objES.strDeliveryDocNumber);

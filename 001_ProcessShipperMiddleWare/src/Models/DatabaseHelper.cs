@@ -155,8 +155,8 @@ namespace ProcessShipperMiddleWare.Models
                             b.book_number AS ISBN,
                             b.book_edition AS Edition,
                             CASE 
-                                WHEN pref.collection_enabled = 1 THEN 'Regular'
-                                ELSE 'Collection'
+                                WHEN pref.collection_enabled = 1 THEN 'Collection'
+                                ELSE 'Regular'
                             END AS TitleType,
                             bi.binding_type AS BindingType,
                             NULL AS JournalTitle,
@@ -430,10 +430,10 @@ namespace ProcessShipperMiddleWare.Models
                     cmd.Parameters.AddWithValue("@CarrierId", 11);
                     cmd.Parameters.AddWithValue("@ShipmentDate", DateTime.Now);
                     cmd.Parameters.AddWithValue("@TotalOrderQuantity", totalQuantity);
-                    // The per-package weight of the first group is stored as the shipment total,
-                    // without multiplying by the package count.
+                    // The per-package weight of the first group times its package count is stored
+                    // as the shipment total.
                     cmd.Parameters.AddWithValue("@TotalShipmentWeight",
-                        Convert.ToDecimal(objES.lstContainer[0].lstPackageGroup[0].dblPerPackageWeight));
+                        Convert.ToDecimal(objES.lstContainer[0].lstPackageGroup[0].dblPerPackageWeight * objES.lstContainer[0].lstPackageGroup[0].intTotalNumberOfPackages));
                     // Throws NullReferenceException if objRates is null, and the catch then rolls
                     // back.
                     cmd.Parameters.AddWithValue("@TotalShipmentCost",
@@ -447,7 +447,7 @@ namespace ProcessShipperMiddleWare.Models
                     string logSql = $@"
                     INSERT INTO [dbo].[SGGS_SHIPPING]
                     (ORDER_ID, CARRIER_ID, SHIPMENT_DATE, TOTAL_ORDER_QUANTITY, TOTAL_SHIPMENT_WEIGHT, TOTAL_SHIPMENT_COST, TOTAL_SHIPMENT_PACKAGES, DATE_ADDED, DATE_UPDATED)
-                    VALUES ({orderId}, 11, '{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}', {totalQuantity}, {Convert.ToDecimal(objES.lstContainer[0].lstPackageGroup[0].dblPerPackageWeight)}, 0, {objES.lstContainer[0].lstPackageGroup[0].intTotalNumberOfPackages}, '{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}', '{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}');";
+                    VALUES ({orderId}, 11, '{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}', {totalQuantity}, {Convert.ToDecimal(objES.lstContainer[0].lstPackageGroup[0].dblPerPackageWeight * objES.lstContainer[0].lstPackageGroup[0].intTotalNumberOfPackages)}, 0, {objES.lstContainer[0].lstPackageGroup[0].intTotalNumberOfPackages}, '{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}', '{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}');";
 
                     // This text is only for the log and is never executed. Its values are rebuilt
                     // separately from the parameters above.

@@ -6,8 +6,8 @@ using AlteTra;
 namespace ProcessShipperMiddleWare.Models
 {
 	/// <summary>
-	/// Fills a carrier shipment request from the order database. The request is returned whether or
-	/// not it was filled, and it is changed in place.
+	/// Fills a carrier shipment request from the order database. The request is changed in place, and
+	/// a failed order lookup is passed on to the caller.
 	/// </summary>
 	public class EntityDetailsInternal
 	{
@@ -16,8 +16,8 @@ namespace ProcessShipperMiddleWare.Models
         public EntityShipment SimplePullMethodTest(EntityShipment objRequest)
         {
             databaseHelper = new DatabaseHelper();
-            // This item list is read for a fixed order number, and this list is the one the
-            // line-item loop below walks.
+            // This item list is read for a fixed order number and is not used. The line-item loop
+            // below walks the list of the request's own order.
             List<OrderItemResult> orderItemResult = databaseHelper.GetOrderItems("1246374");
 
             if (objRequest!=null)
@@ -26,8 +26,8 @@ namespace ProcessShipperMiddleWare.Models
                 string dispositionstatus = "";
                 string deliveryDocNum = "";
 
-                // Any exception from the lookup is swallowed. If it fails, orderDetailsResult
-                // keeps its default, all-null values and the request is still filled from them.
+                // Any exception from the lookup is passed on, so the request is never filled from
+                // the default, all-null values of a failed lookup.
                 try
                 {
                     dispositionstatus = "Completed";
@@ -43,10 +43,11 @@ namespace ProcessShipperMiddleWare.Models
                 }
                 catch (Exception ex)
                 {
+                    throw;
                 }
 
                 // The status is set to "Completed" before anything can throw, so this branch
-                // always runs for a non-null request.
+                // runs for every non-null request whose lookup did not fail.
                 if (dispositionstatus != "Deleted" && dispositionstatus != "")
                 {
 
@@ -99,8 +100,8 @@ namespace ProcessShipperMiddleWare.Models
 
                         EntityPackageGroup objPackageGroup = new EntityPackageGroup();
                         objPackageGroup.lstLineItem = new List<EntityLineItem>();
-                        // This list is fetched per delivery document but not used. The loop reads
-                        // the list fetched earlier.
+                        // This list is fetched for the request's own delivery document, and the
+                        // loop below reads it.
                         List<OrderItemResult> orderItemsResult=  databaseHelper.GetOrderItems(objRequest.strDeliveryDocNumber);
 
 
@@ -108,7 +109,7 @@ namespace ProcessShipperMiddleWare.Models
                         EntityContainer objContainer = new EntityContainer();
                         objContainer.lstPackageGroup = new List<EntityPackageGroup>();
                       
-                        foreach (var orderItem in orderItemResult)
+                        foreach (var orderItem in orderItemsResult)
                         {
                             EntityLineItem objLineItem = new EntityLineItem();
                             objLineItem.strItemNumber = orderItem.order_address_id ?? "";
