@@ -203,6 +203,8 @@ namespace ProcessShipperMiddleWare.Tests
                     Assert.Equal("Success: DoSimpleOperation called", objClient.DoSimpleOperation("app", "parameter"));
                     EntityShipment objES = objClient.SimpleVoidMethod(new EntityShipment { objDetails = new EntityShipmentDetails { strDeliveryDocNumber = "A100" } });
                     Assert.Equal("Voiding shipment: A100", objES.lstEntityResponseStatus[1].Message);
+                    objES = objClient.GetRates(new EntityShipment { lstContainer = new List<EntityContainer> { new EntityContainer { strMotherPieceId = "MP-0001" } } });
+                    Assert.Equal("MP-0001", objES.lstContainer[0].strMotherPieceId);
                     objFactory.Close();
                 }
                 finally

@@ -19,11 +19,10 @@ namespace AlteTra
         public string strInterfaceReference3 { get; set; }
 
         /// <summary>
-        /// Typed as the nested ePackagingType enum, so it holds Package, Pallet, Carton, BAG or
-        /// BOX, and defaults to Package (0) when unset.
+        /// The identifier of the mother piece of a multi-piece shipment; null when unset.
         /// </summary>
         [DataMember()]
-        public ePackagingType strMotherPieceId { get; set; }
+        public string strMotherPieceId { get; set; }
 
         /// <summary>
         /// ePackagingType has no [DataContract], so its values are written by member name. Renaming
