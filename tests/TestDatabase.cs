@@ -23,7 +23,7 @@ namespace ProcessShipperMiddleWare.Tests
             string strPort = new SqlConnectionStringBuilder(ConnectionString).DataSource.Split(',')[1];
             objServer = Process.Start(new ProcessStartInfo("dotnet",
                 $"\"{Path.Combine(strRoot, "stubs", "SqlServer", "bin", "Debug", "net10.0", "SqlServer.dll")}\" {strPort} " +
-                $"\"{Path.Combine(strRoot, "001_ProcessShipperMiddleWare", "src", "Database", "Schema.sql")}\"")
+                $"\"{Path.Combine(strRoot, "ProcessShipperMiddleWare", "src", "Database", "Schema.sql")}\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true

@@ -14,7 +14,7 @@ namespace IisHost
     {
         public static void Main(string[] args)
         {
-            string strSite = Path.GetFullPath(args.Length > 0 ? args[0] : "001_ProcessShipperMiddleWare/src");
+            string strSite = Path.GetFullPath(args.Length > 0 ? args[0] : "ProcessShipperMiddleWare/src");
             string strAddress = args.Length > 1 ? args[1] : "http://127.0.0.1:8080/RalvoVoService.svc";
 
             AppDomainSetup objSetup = new AppDomainSetup();
