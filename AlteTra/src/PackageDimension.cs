@@ -24,7 +24,7 @@ namespace AlteTra
             {
                 if (this.DimensionUnit == eDimensionUnit.CM)
                 {                
-                    return	Convert.ToDouble(this.DimensionValue / 2.54);
+                    return	this.DimensionValue / 2.54;
                 }
                 else if (this.DimensionUnit == eDimensionUnit.IN)
                 {

@@ -22,9 +22,9 @@ namespace AlteTra
             get
             {
                 if (this.WeightUnit == eWeightUnit.KG)
-                    return (double)(this.WeightValue * 2.2);
+                    return this.WeightValue * 2.2;
                 else if (this.WeightUnit == eWeightUnit.OZ)
-                    return (double)(this.WeightValue / 16);
+                    return this.WeightValue / 16;
                 else if (this.WeightUnit == eWeightUnit.LBS)
                     return this.WeightValue;
                 else
@@ -42,9 +42,9 @@ namespace AlteTra
             get
             {
                 if (this.WeightUnit == eWeightUnit.LBS)
-                    return (double)(this.WeightValue / 2.2);
+                    return this.WeightValue / 2.2;
                 else if (this.WeightUnit == eWeightUnit.OZ)
-                    return (double)(this.WeightValue / 35.27);
+                    return this.WeightValue / 35.27;
                 else if (this.WeightUnit == eWeightUnit.KG)
                     return this.WeightValue;
                 else
@@ -60,9 +60,9 @@ namespace AlteTra
             get
             {
                 if (this.WeightUnit == eWeightUnit.LBS)
-                    return (double)(this.WeightValue * 16);
+                    return this.WeightValue * 16;
                 else if (this.WeightUnit == eWeightUnit.KG)
-                    return (double)(this.WeightValue * 35.27);
+                    return this.WeightValue * 35.27;
                 else if (this.WeightUnit == eWeightUnit.OZ)
                     return this.WeightValue;
                 else

@@ -39,8 +39,6 @@ namespace ProcessShipperMiddleWare
         #region Simple Pull Method
         public EntityShipment SimplePullMethod_Workig(EntityShipment objRequest)
         {
-            objRequest = objRequest;
-
             if (objRequest != null)
             {
                 //Get Data from order entry system
@@ -372,7 +370,7 @@ namespace ProcessShipperMiddleWare
                 // Runs the putback test insert before building its return value, so calling this
                 // method writes to the database.
                 SelectInterface obj = new SelectInterface();
-                EntityShipment objResult = obj.PutbackTest();
+                obj.PutbackTest();
 
                 return "Encrypted: " + strPassword;
             }
@@ -404,7 +402,7 @@ namespace ProcessShipperMiddleWare
         /// Appends to a daily file named yyyyMMdd.log, for example 20240105.log, with no timestamp
         /// or newline added. Like LogError, this method ignores a logging failure.
         /// </summary>
-        private void LogRequestMessage(String methodName)
+        private void LogRequestMessage(String strMessage)
         {
             try
             {
@@ -417,8 +415,6 @@ namespace ProcessShipperMiddleWare
 
                 string logFileName = string.Format("{0:yyyyMMdd}.log", DateTime.Now);
                 string fullLogPath = System.IO.Path.Combine(logPath, logFileName);
-
-                string strMessage = methodName + "";
 
                 File.AppendAllText(fullLogPath, strMessage);
             }

@@ -33,7 +33,7 @@ namespace ProcessShipperMiddleWare
                 blnIsShipped = databaseHelper.GetOrderDetailsAlreadyShipped(objES.strDeliveryDocNumber);
                 return blnIsShipped;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 blnIsShipped = false;
             }

@@ -41,7 +41,7 @@ namespace ProcessShipperMiddleWare.Models
                         orderDetailsResult = databaseHelper.GetOrderDetails(deliveryDocNum);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     throw;
                 }
@@ -52,7 +52,6 @@ namespace ProcessShipperMiddleWare.Models
                 {
 
                     string shipToCompany; string contactName;
-                    string specialInstructions = "";
                     string paymentTerms = "";
                     string payorsAccount = "000000000";
                     shipToCompany = orderDetailsResult.ORGANIZATION;
@@ -95,8 +94,6 @@ namespace ProcessShipperMiddleWare.Models
                             strCountryCode = orderDetailsResult.COUNTRY,
                             strPostalCode = orderDetailsResult.ZIP
                         };
-
-                        int shipmentWeight = 50;
 
                         EntityPackageGroup objPackageGroup = new EntityPackageGroup();
                         objPackageGroup.lstLineItem = new List<EntityLineItem>();

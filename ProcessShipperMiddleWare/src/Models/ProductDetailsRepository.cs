@@ -75,9 +75,9 @@ namespace ProcessShipperMiddleWare.Models
                         // relies on SQL Server's implicit conversion of the text, so "0" matches
                         // every item.
                         cmd.Parameters.Add("@OrderNumber", SqlDbType.NVarChar, 50)
-                           .Value = (object)request.SelectOrderNumber;
+                           .Value = request.SelectOrderNumber;
                         cmd.Parameters.Add("@OrderItemId", SqlDbType.NVarChar, 50)
-                          .Value = (object)request.SelectOrderItemId;
+                          .Value = request.SelectOrderItemId;
 
                         conn.Open();
 
