@@ -339,13 +339,13 @@ namespace ProcessShipperMiddleWare.Models
                 var result = command.ExecuteScalar();
                 // A null or zero identity is treated as a failed insert, so no package row is
                 // written without a parent shipping row.
-                long result_long = result != null && result != DBNull.Value ? Convert.ToInt64(result) : 0L;
-                if (result_long == 0L)
+                long mivatraShippingId = result != null && result != DBNull.Value ? Convert.ToInt64(result) : 0L;
+                if (mivatraShippingId == 0L)
                 {
                     throw new InvalidOperationException($"InsertMivatraShipping failed to retrieve a valid MIVATRA_SHIPPING_ID for Order ID: {orderId}");
                 }
 
-                return result_long;
+                return mivatraShippingId;
             }
         }
 
