@@ -617,7 +617,7 @@ namespace ProcessShipperMiddleWare.Models
                 connection.Open();
                 transaction = connection.BeginTransaction();
 
-                // ✅ Disable only this INSTEAD OF INSERT trigger
+                // Disable only this INSTEAD OF INSERT trigger
                 string disableTriggerQuery = @"DISABLE TRIGGER spa_shippackage_insteadofinsert_trg ON [dbo].[SGGS_SHIPPING_PACKAGE]";
 
                 // Trigger DDL is transactional in SQL Server. If anything later fails, the
@@ -628,7 +628,7 @@ namespace ProcessShipperMiddleWare.Models
                     LogErrorToFile("[BYPASS TRIGGER] Trigger disabled");
                 }
 
-                // ✅ Insert without trigger interference
+                // Insert without trigger interference
                 string insertPackageQuery = @"
                 INSERT INTO [dbo].[SGGS_SHIPPING_PACKAGE]
                 (
@@ -660,7 +660,7 @@ namespace ProcessShipperMiddleWare.Models
                     LogErrorToFile($"[BYPASS TRIGGER] Insert executed - Rows affected: {rowsAffected}");
                 }
 
-                // ✅ Re-enable the trigger immediately
+                // Re-enable the trigger immediately
                 string enableTriggerQuery = @"ENABLE TRIGGER spa_shippackage_insteadofinsert_trg ON [dbo].[SGGS_SHIPPING_PACKAGE]";
 
                 // The enable must come before Commit. Committing without it would leave the
