@@ -84,7 +84,7 @@ namespace ProcessShipperMiddleWare.Tests
 
             objES = new EntityDetailsInternal().SimplePullMethodTest(new EntityShipment { strDeliveryDocNumber = "PULL-1", ToolKit = new EntityToolKit { ID = "select" }, objDetails = new EntityShipmentDetails() });
             Assert.Equal(new[] { "Apple Stories 978-2", "Zebra Tales 978-1" }, objES.lstContainer[0].lstPackageGroup[0].lstLineItem.Select(i => i.strItemDescription));
-            Assert.Throws<NullReferenceException>(() => objService.SimplePullMethod_Workig(new EntityShipment { strDeliveryDocNumber = "PULL-1", objDetails = new EntityShipmentDetails() }));
+            Assert.Throws<NullReferenceException>(() => objService.SimplePullMethod_Working(new EntityShipment { strDeliveryDocNumber = "PULL-1", objDetails = new EntityShipmentDetails() }));
         }
 
         [Fact]

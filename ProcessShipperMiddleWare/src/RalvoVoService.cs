@@ -37,7 +37,7 @@ namespace ProcessShipperMiddleWare
         #endregion
 
         #region Simple Pull Method
-        public EntityShipment SimplePullMethod_Workig(EntityShipment objRequest)
+        public EntityShipment SimplePullMethod_Working(EntityShipment objRequest)
         {
             if (objRequest != null)
             {
